@@ -1,0 +1,28 @@
+using System;
+
+namespace MathTutorMobile
+{
+    internal class SequenceTimer
+    {
+        private int hour;
+        private int min;
+        private int sec;
+        private int seconds;
+
+	public SequenceTimer()
+	{
+	}
+
+	/// <summary>
+	/// Seconds since local midnight, from 0 to 86399; 13:05:09 gives 13*3600 + 5*60 + 9 = 47109.
+	/// </summary>
+	public int GetTime()
+	{
+		hour = System.DateTime.Now.Hour;
+		min = System.DateTime.Now.Minute;
+		sec = System.DateTime.Now.Second;
+		seconds = (min * 0x3c) + sec + (hour * 0xe10);
+		return seconds;
+	}
+    }
+}
