@@ -14,8 +14,6 @@ namespace MathTutorMobile.Tests
 	/// </summary>
 	public class JobTests
 	{
-		const string Invalid = "Invalid Registration Code.";
-
 		static bool DialogUp()
 		{
 			return Session.Dialog != null && Session.Dialog.Visible;
@@ -120,7 +118,7 @@ namespace MathTutorMobile.Tests
 				.Run();
 			Assert.Equal(new[] { "1234-5678", "", "abc" }, stored);
 			Assert.Equal(new[] { "", "", "" }, boxes);
-			Assert.All(session.Messages, m => Assert.StartsWith(Invalid, m));
+			Assert.All(session.Messages, m => Assert.StartsWith("Invalid Registration Code.", m));
 		}
 
 		[Fact]
