@@ -100,6 +100,7 @@ namespace MathTutorMobile.Tests
 			{
 				try
 				{
+					// Mono's message box is a form of its own that keeps its text in msgbox_text.
 					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
 					if (box != null)
 					{
