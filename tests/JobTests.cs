@@ -179,8 +179,8 @@ namespace MathTutorMobile.Tests
 			}).Run();
 			Assert.Equal(25, operands.Count);
 			Assert.Matches("^Done! You took [0-9]+ seconds to complete the level!$", session.Messages.Last());
-			double seconds = double.Parse(labels[0]);
-			Assert.Equal(new[] { labels[0], Math.Round(seconds / 25, 2).ToString(), "1", labels[0], Math.Round(seconds / 25, 2).ToString() }, labels);
+			string perQuestion = Math.Round(double.Parse(labels[0]) / 25, 2).ToString();
+			Assert.Equal(new[] { labels[0], perQuestion, "1", labels[0], perQuestion }, labels);
 			// Subtraction is never negative and division always exact.
 			if (sign == "-")
 				Assert.All(operands, o => Assert.True(o[0] >= o[1]));
