@@ -18,9 +18,10 @@ namespace MathTutorMobile
 	/// </summary>
 	public int GetTime()
 	{
-		hour = System.DateTime.Now.Hour;
-		min = System.DateTime.Now.Minute;
-		sec = System.DateTime.Now.Second;
+		System.DateTime now = System.DateTime.Now;
+		hour = now.Hour;
+		min = now.Minute;
+		sec = now.Second;
 		seconds = (min * 0x3c) + sec + (hour * 0xe10);
 		return seconds;
 	}
