@@ -22,7 +22,7 @@ namespace MathTutorMobile
 		hour = now.Hour;
 		min = now.Minute;
 		sec = now.Second;
-		seconds = (min * 0x3c) + sec + (hour * 0xe10);
+		seconds = (min * 60) + sec + (hour * 3600);
 		return seconds;
 	}
     }
