@@ -28,13 +28,13 @@ namespace MathTutorMobile
 		private int day1;
 		private int decide;
 		private double totalTime;
-		private double totalCharacters;
-		private double averageWordsPerMinute;
+		private double totalQuestions;
+		private double averageSecondsPerQuestion;
 		private double averageSpdLevel;
 		
 		
-		private double roundAverage;
-		private double roundAverage2;
+		private double roundAveragePerQuestion;
+		private double roundAveragePerLevel;
 		private System.Windows.Forms.MainMenu mainMenu1;
 		private System.Windows.Forms.Label lblDes1;
 		private System.Windows.Forms.MenuItem menuItem1;
@@ -95,8 +95,8 @@ namespace MathTutorMobile
 		private double speed()
 		{
 			totalTime += totalSeconds;
-			totalCharacters = levels * 25;
-			averageWordsPerMinute = totalTime / totalCharacters;
+			totalQuestions = levels * 25;
+			averageSecondsPerQuestion = totalTime / totalQuestions;
 			averageSpdLevel = totalTime / levels;
 			return 0;
 		}
@@ -301,10 +301,10 @@ namespace MathTutorMobile
 				levels ++;
 				lblLevels.Text = levels.ToString();
 				speed();
-				roundAverage = Math.Round(averageWordsPerMinute, 2);
-				roundAverage2 = Math.Round(averageSpdLevel, 2);
-				lblAveSpd.Text = roundAverage.ToString();
-				lblAveSpeedLevel.Text = roundAverage2.ToString();
+				roundAveragePerQuestion = Math.Round(averageSecondsPerQuestion, 2);
+				roundAveragePerLevel = Math.Round(averageSpdLevel, 2);
+				lblAveSpd.Text = roundAveragePerQuestion.ToString();
+				lblAveSpeedLevel.Text = roundAveragePerLevel.ToString();
 				lblQueNum.Text = "Question #   :";
 				decide = 0;
 			}
