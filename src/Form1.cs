@@ -12,9 +12,9 @@ namespace MathTutorMobile
 		/// Holds the expected answer for each question, indexed from 0; only slots 0 to 24 are
 		/// used.
 		/// </summary>
-		private int[] Sequence = new int[26];
+		private int[] expectedAnswer = new int[26];
 		/// <summary>
-		/// Filled from Sequence at check time so it can be compared with the typed text as a
+		/// Filled from expectedAnswer at check time so it can be compared with the typed text as a
 		/// string.
 		/// </summary>
 		private String[] strAnswer = new String[26];
@@ -168,7 +168,7 @@ namespace MathTutorMobile
 			add.number1[num] = rnd.Next(1,highestNumber);
 			add.number2[num] = rnd.Next(1,highestNumber);
 			addition.sequence[num] = add.number1[num].ToString() + " + " + add.number2[num].ToString();
-			Sequence[num] = add.number1[num] + add.number2[num];
+			expectedAnswer[num] = add.number1[num] + add.number2[num];
 			return 0;
 		}
 
@@ -185,7 +185,7 @@ namespace MathTutorMobile
 				sub.number1[num] = temp2;
 			}
 			subtraction.sequence[num] = sub.number1[num].ToString() + " - " + sub.number2[num].ToString();
-			Sequence[num] = sub.number1[num] - sub.number2[num];
+			expectedAnswer[num] = sub.number1[num] - sub.number2[num];
 			return 0;
 		}
 
@@ -194,7 +194,7 @@ namespace MathTutorMobile
 			mul.number1[num] = rnd.Next(1,highestNumber);
 			mul.number2[num] = rnd.Next(1,highestNumber);
 			multiplication.sequence[num] = mul.number1[num].ToString() + " x " + mul.number2[num].ToString();
-			Sequence[num] = mul.number1[num] * mul.number2[num];
+			expectedAnswer[num] = mul.number1[num] * mul.number2[num];
 			return 0;
 		}
 
@@ -208,7 +208,7 @@ namespace MathTutorMobile
 			div.number2[num] = rnd.Next(1,highestNumber);
 			div.number1[num] = div.number2[num] * div.number3[num];
 			division.sequence[num] = div.number1[num].ToString() + " ÷ " + div.number2[num].ToString();
-			Sequence[num] = div.number1[num] / div.number2[num];
+			expectedAnswer[num] = div.number1[num] / div.number2[num];
 			return 0;
 		}
 
@@ -220,7 +220,7 @@ namespace MathTutorMobile
 		private int addCheck (int ans, int ques)
 		{
 			answer[ans] = txtBoxAnswer.Text;
-			strAnswer[ans] = Sequence[ans].ToString();
+			strAnswer[ans] = expectedAnswer[ans].ToString();
 			if (questionNumber == ques && answer[ans] == strAnswer[ans])
 			{
 				lblQuestion.Text = addition.sequence[questionNumber];
@@ -236,7 +236,7 @@ namespace MathTutorMobile
 		private int subCheck (int ans, int ques)
 		{
 			answer[ans] = txtBoxAnswer.Text;
-			strAnswer[ans] = Sequence[ans].ToString();
+			strAnswer[ans] = expectedAnswer[ans].ToString();
 			if (questionNumber == ques && answer[ans] == strAnswer[ans])
 			{
 				lblQuestion.Text = subtraction.sequence[questionNumber];
@@ -250,7 +250,7 @@ namespace MathTutorMobile
 		private int mulCheck (int ans, int ques)
 		{
 			answer[ans] = txtBoxAnswer.Text;
-			strAnswer[ans] = Sequence[ans].ToString();
+			strAnswer[ans] = expectedAnswer[ans].ToString();
 			if (questionNumber == ques && answer[ans] == strAnswer[ans])
 			{
 				lblQuestion.Text = multiplication.sequence[questionNumber];
@@ -264,7 +264,7 @@ namespace MathTutorMobile
 		private int divCheck (int ans, int ques)
 		{
 			answer[ans] = txtBoxAnswer.Text;
-			strAnswer[ans] = Sequence[ans].ToString();
+			strAnswer[ans] = expectedAnswer[ans].ToString();
 			if (questionNumber == ques && answer[ans] == strAnswer[ans])
 			{
 				lblQuestion.Text = division.sequence[questionNumber];
@@ -282,7 +282,7 @@ namespace MathTutorMobile
 		private int finalCheck (int ans, int ques)
 		{
 			answer[ans] = txtBoxAnswer.Text;
-			strAnswer[ans] = Sequence[ans].ToString();
+			strAnswer[ans] = expectedAnswer[ans].ToString();
 			if (questionNumber == 25 && answer[24] == strAnswer[24])
 			{
 				stopTime = Clock.GetTime();
