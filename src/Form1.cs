@@ -179,10 +179,9 @@ namespace MathTutorMobile
 			// Swapping so the larger operand comes first keeps every difference at zero or above.
 			if (sub.number1[num] < sub.number2[num])
 			{
-				int temp1 = sub.number1[num];
-				int temp2 = sub.number2[num];
-				sub.number2[num] = temp1;
-				sub.number1[num] = temp2;
+				int temp = sub.number1[num];
+				sub.number1[num] = sub.number2[num];
+				sub.number2[num] = temp;
 			}
 			subtraction.sequence[num] = sub.number1[num].ToString() + " - " + sub.number2[num].ToString();
 			expectedAnswer[num] = sub.number1[num] - sub.number2[num];
